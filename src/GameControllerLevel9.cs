@@ -5,7 +5,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 
-using Facebook.Unity;
 
 /// <summary>
 /// Level controller whose scene holds 42 hidden objects; hiddenObjectsInThisGame must keep the

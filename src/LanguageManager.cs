@@ -1,0 +1,194 @@
+/// <summary>
+/// The texts shown to the player, in the current language. English is the one language shipped.
+/// </summary>
+public static class LanguageManager
+{
+	public static string currentLanguage = "English";
+
+	// Main menu
+	public static string pointsToNextStar = "Points to next star: ";
+	public static string youWonAllStars = "You won all stars!";
+	public static string unlockNextLevel = "Win 3 more stars to unlock";
+	public static string unlockNextLevelSingular = "Win 1 more star to unlock";
+	public static string locked = "Locked";
+
+	// Hidden objects first named by level 4
+	public static string handFan = "Hand Fan";
+	public static string clock = "Clock";
+	public static string Scooter = "Scooter";
+	public static string telescope = "Telescope";
+	public static string swimfins = "Swimfins";
+	public static string MessageinaBottle = "Message in a Bottle";
+	public static string paperBoat = "Paper Boat";
+	public static string suitcase = "Suitcase";
+	public static string cocktail = "Cocktail";
+	public static string babyStroller = "Baby Stroller";
+	public static string hourglass = "Hourglass";
+	public static string globe = "Globe";
+	public static string Clew = "Clew";
+	public static string telephone = "Telephone";
+	public static string headStatue = "Head Statue";
+	public static string StarOrnament = "Star Ornament";
+	public static string dice = "Dice";
+	public static string beachBall = "Beach Ball";
+	public static string lipstick = "Lipstick";
+	public static string accordion = "Accordion";
+	public static string surfboard = "Surfboard";
+	public static string spider = "Spider";
+	public static string blueCheese = "Blue Cheese";
+	public static string mask = "Mask";
+	public static string pegasus = "Pegasus";
+	public static string anchor = "Anchor";
+	public static string gramophone = "Gramophone";
+	public static string TeaKettle = "Tea Kettle";
+	public static string iceCream = "Ice Cream";
+	public static string rubberDuck = "Rubber Duck";
+	public static string Typewriter = "Typewriter";
+	public static string FrenchFries = "French Fries";
+	public static string violin = "Violin";
+	public static string cake = "Cake";
+	public static string pizza = "Pizza";
+	public static string bottleOfWine = "Bottle of Wine";
+	public static string Fig = "Fig";
+	public static string fishingRod = "Fishing Rod";
+	public static string hat = "Hat";
+	public static string PlasmaGlobe = "Plasma Globe";
+	public static string pancakes = "Pancakes";
+
+	// Hidden objects first named by level 5
+	public static string crown = "Crown";
+	public static string headphones = "Headphones";
+	public static string shipsWheel = "Ship's Wheel";
+	public static string candlestick = "Candlestick";
+	public static string giraffe = "Giraffe";
+	public static string horseshoe = "Horseshoe";
+	public static string radio = "Radio";
+	public static string DoubleBass = "Double Bass";
+	public static string garlic = "Garlic";
+	public static string trumpet = "Trumpet";
+	public static string moustache = "Moustache";
+	public static string voleyballBall = "Volleyball Ball";
+	public static string djembe = "Djembe";
+	public static string cookingCap = "Chef's Hat";
+	public static string umbrella = "Umbrella";
+	public static string owl = "Owl";
+	public static string perfume = "Perfume";
+	public static string lizard = "Lizard";
+	public static string milkshake = "Milkshake";
+	public static string heartBox = "Heart Box";
+	public static string Briefcase = "Briefcase";
+	public static string chessPiece = "Chess Piece";
+	public static string Dartboard = "Dart Board";
+	public static string chocolate = "Chocolate";
+	public static string coffee = "Coffee";
+	public static string champagne = "Champagne";
+	public static string melon = "Melon";
+	public static string lollipop = "Lollipop";
+	public static string cameraHO = "Camera";
+	public static string butterfly = "Butterfly";
+	public static string bowlingPin = "Bowling Pin";
+	public static string bananas = "Bananas";
+	public static string heelShoe = "Heel Shoe";
+	public static string binoculars = "Binoculars";
+	public static string oranges = "Oranges";
+	public static string corkscrew = "Corkscrew";
+	public static string seashell = "Seashell";
+	public static string lips = "Lips";
+	public static string cactus = "Cactus";
+
+	// Hidden objects first named by level 6
+	public static string sailingShip = "Sailing Ship";
+	public static string topHat = "Top Hat";
+	public static string peach = "Peach";
+	public static string HouseofCards = "House of Cards";
+	public static string books = "Books";
+	public static string Mint = "Mint";
+	public static string Donuts = "Donuts";
+	public static string redBellPepper = "Red Bell Pepper";
+	public static string sushi = "Sushi";
+	public static string chessSet = "Chess Set";
+	public static string piggyBank = "Piggy Bank";
+	public static string Map = "Map";
+	public static string croissant = "Croissant";
+	public static string beer = "Beer";
+	public static string egg = "Egg";
+	public static string pineapple = "Pineapple";
+	public static string Synthesizer = "Synthesizer";
+	public static string DivingHelmet = "Diving Helmet";
+	public static string Strawberries = "Strawberries";
+	public static string GoldCoins = "Gold Coins";
+	public static string lemon = "Lemon";
+	public static string discoball = "Disco Ball";
+	public static string JumpRope = "Jump Rope";
+	public static string laptop = "Laptop";
+	public static string necklace = "Necklace";
+	public static string feather = "Feather";
+	public static string SnailsShell = "Snail's Shell";
+	public static string shark = "Shark";
+
+	// Hidden objects first named by level 7
+	public static string boot = "Boot";
+	public static string Dumbbell = "Dumbbell";
+	public static string securityCamera = "Security Camera";
+	public static string rubiksCube = "Rubik's Cube";
+	public static string speaker = "Speaker";
+	public static string bell = "Bell";
+	public static string mushrooms = "Mushrooms";
+	public static string ToyTrain = "Toy Train";
+	public static string cupcake = "Cupcake";
+	public static string spyglass = "Spyglass";
+	public static string trafficSign = "Traffic Sign";
+	public static string PartyFlags = "Party Flags";
+	public static string hammer = "Hammer";
+	public static string guitar = "Guitar";
+	public static string WoodenCrocodile = "Wooden Crocodile";
+	public static string sunflower = "Sunflower";
+	public static string DartArrows = "Dart Arrows";
+	public static string juice = "Juice";
+	public static string cap = "Cap";
+	public static string OilPaperUmbrella = "Oil Paper umbrella";
+	public static string balloons = "Balloons";
+	public static string origamiCrane = "Origami Crane";
+	public static string trophy = "Trophy";
+	public static string trafficCone = "Traffic Cone";
+	public static string fork = "Fork";
+	public static string Rose = "Rose";
+	public static string padlock = "Padlock";
+	public static string monkey = "Monkey";
+	public static string kendama = "Kendama";
+	public static string MusicalNote = "Musical Note";
+	public static string katana = "Katana";
+	public static string banana = "Banana";
+
+	// Hidden objects first named by level 8
+	public static string vase = "Vase";
+	public static string wateringCan = "Watering Can";
+	public static string satelliteDish = "Satellite Dish";
+	public static string parrot = "Parrot";
+	public static string sneaker = "Sneaker";
+	public static string stopSign = "Stop Sign";
+	public static string clothespin = "Clothespin";
+	public static string totem = "Totem";
+	public static string RestaurantSignboard = "Restaurant Signboard";
+	public static string Teacup = "Teacup";
+	public static string key = "Key";
+	public static string MineralWater = "Mineral Water";
+	public static string bicycle = "Bicycle";
+	public static string SewagePipe = "Sewage Pipe";
+	public static string rooster = "Rooster";
+	public static string lantern = "Lantern";
+	public static string flag = "Flag";
+	public static string star = "Star";
+	public static string flower = "Flower";
+	public static string goldenFrame = "Golden Frame";
+	public static string DriedHam = "Dried Ham";
+	public static string KeepLeftSign = "Keep Left Sign";
+	public static string airConditioner = "Air Conditioner";
+	public static string angel = "Angel";
+	public static string TVAntenna = "TV Antenna";
+	public static string Wardrobe = "Wardrobe";
+	public static string birdHouse = "Bird House";
+	public static string amphora = "Amphora";
+	public static string BeachUmbrella = "Beach Umbrella";
+	public static string CoffeeVendingMachine = "Coffee Vending Machine";
+}

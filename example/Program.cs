@@ -31,11 +31,11 @@ if (args.Length == 3 && args[0] == "level")
     foreach (var request in level.assetsController.requests)
         Console.WriteLine("Pre-fetch: " + request.type + " " + request.number);
     Console.WriteLine("Clickable: " + (level.Clickable?.name ?? "none"));
-    for (string line; (line = Console.ReadLine()) != null;)
+    for (string line; (line = Console.ReadLine()?.Trim()) != null;)
     {
-        if (line.Trim().Length == 0)
+        if (line.Length == 0)
             continue;
-        Console.WriteLine(level.Click(line.Trim()) ? "Found: " + line.Trim() : "Not clickable: " + line.Trim());
+        Console.WriteLine((level.Click(line) ? "Found: " : "Not clickable: ") + line);
         Console.WriteLine("Clickable: " + (level.Clickable?.name ?? "none"));
     }
     return 0;

@@ -109,8 +109,6 @@ namespace UnityEngine
 
         public Transform transform => gameObject.transform;
 
-        public T GetComponent<T>() => gameObject.GetComponent<T>();
-
         public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
     }
 

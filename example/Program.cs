@@ -23,7 +23,7 @@ if (args.Length >= 1 && args[0] == "menu" && args.Length <= 2)
 
 if (args.Length == 3 && args[0] == "level")
 {
-    var names = File.ReadAllLines(args[2]).Where(line => line.Trim().Length > 0).Select(line => line.Trim());
+    var names = File.ReadAllLines(args[2]).Select(line => line.Trim()).Where(line => line.Length > 0);
     var level = LevelScene.Build(int.Parse(args[1]), names);
     level.Play();
     if (level.hud != null)

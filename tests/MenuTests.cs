@@ -25,7 +25,7 @@ public class MenuTests
     static int SavedAfterQuit(string key)
     {
         Host.Quit();
-        return File.ReadAllLines("PlayerPrefs.txt").Where(l => l.StartsWith(key + "=")).Select(l => int.Parse(l.Substring(key.Length + 1))).SingleOrDefault();
+        return PlayerPrefs.GetInt(key);
     }
 
     static int BigStarsShown(MenuScene scene, int level)

@@ -98,9 +98,7 @@ public class MenuScene
             string line = "Level " + a + ": " + mainMenu.numberOfStars[a].text + " | " + mainMenu.pointsToNextStarText[a].text;
             if (a > 0)
                 line += " | " + mainMenu.unlockNextLevelText[a - 1].text + " | " + (mainMenu.playButtons[a - 1].activeSelf && !mainMenu.locks[a - 1].activeSelf ? "open" : "locked");
-            var bigStars = mainMenu.mainMenuLevelOneBigStars[a].transform;
-            int shown = Enumerable.Range(0, bigStars.childCount).Count(s => bigStars.GetChild(s).gameObject.activeSelf);
-            lines.Add(line + " | fill " + mainMenu.mainMenuStarsInLevel[a].fillAmount + " | big stars " + shown);
+            lines.Add(line + " | fill " + mainMenu.mainMenuStarsInLevel[a].fillAmount + " | big stars " + BigStarsShown(a));
         }
         var menus = gameControllerMenu.menus;
         if (menus.characterMenu.activeSelf)
@@ -109,6 +107,13 @@ public class MenuScene
             lines.Add("Prompt: rate us");
         lines.AddRange(analytics.sentStats.Select(e => "Analytics: world " + e.world + ", level " + e.level));
         return lines;
+    }
+
+    /// <summary>How many of the level's big stars are shown.</summary>
+    public int BigStarsShown(int level)
+    {
+        var bigStars = mainMenu.mainMenuLevelOneBigStars[level].transform;
+        return Enumerable.Range(0, bigStars.childCount).Count(s => bigStars.GetChild(s).gameObject.activeSelf);
     }
 
     static GameObject Child(string name, GameObject parent, bool active = true)

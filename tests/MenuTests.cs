@@ -28,12 +28,6 @@ public class MenuTests
         return PlayerPrefs.GetInt(key);
     }
 
-    static int BigStarsShown(MenuScene scene, int level)
-    {
-        var stars = scene.mainMenu.mainMenuLevelOneBigStars[level].transform;
-        return Enumerable.Range(0, stars.childCount).Count(s => stars.GetChild(s).gameObject.activeSelf);
-    }
-
     [Fact]
     public void MenuStartShowsStarsPointsToNextStarAndStarFill()
     {
@@ -47,7 +41,7 @@ public class MenuTests
         Assert.Equal("", menu.pointsToNextStarText[2].text);
         Assert.Equal(0.8f, menu.mainMenuStarsInLevel[0].fillAmount);
         Assert.Equal(0f, menu.mainMenuStarsInLevel[2].fillAmount);
-        Assert.Equal(new[] { 4, 5, 0 }, new[] { 0, 1, 2 }.Select(a => BigStarsShown(scene, a)));
+        Assert.Equal(new[] { 4, 5, 0 }, new[] { 0, 1, 2 }.Select(a => scene.BigStarsShown(a)));
     }
 
     [Theory]
@@ -64,7 +58,7 @@ public class MenuTests
 
         Assert.Equal(expected, scene.mainMenu.pointsToNextStarText[0].text);
         Assert.Equal(stars + "/5", scene.mainMenu.numberOfStars[0].text);
-        Assert.Equal(stars, BigStarsShown(scene, 0));
+        Assert.Equal(stars, scene.BigStarsShown(0));
     }
 
     [Fact]

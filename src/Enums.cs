@@ -16,7 +16,8 @@ public static class Enums
 	}
 
 	/// <summary>
-	/// The levels of the menu in their order, each followed by its time-attack variant.
+	/// The levels of the menu in their order, then those of the later scenes, each followed by its
+	/// time-attack variant.
 	/// </summary>
 	public enum WorldLevels
 	{
@@ -28,6 +29,12 @@ public static class Enums
 		LEVEL_4,
 		LEVEL_4_TA,
 		LEVEL_5,
-		LEVEL_5_TA
+		LEVEL_5_TA,
+		LEVEL_6,
+		LEVEL_6_TA,
+		LEVEL_7,
+		LEVEL_7_TA,
+		LEVEL_8,
+		LEVEL_8_TA
 	}
 }

@@ -236,8 +236,8 @@ public class GameControllerMainMenu : MonoBehaviour
 			else if (GeneralSettings.starsWonInLevel [a - 1] == 2 && Variables.isLevelUnlocked [a] == 0)
 			{
 				// Unlike UnlockNextLevel, this method only refreshes texts and never unlocks,
-				// saves or animates; two stars here replace "3" with "1".
-				unlockNextLevelText [a - 1].text = LanguageManager.unlockNextLevel.Replace ('3', '1');
+				// saves or animates.
+				unlockNextLevelText [a - 1].text = LanguageManager.unlockNextLevelSingular;
 			}
             else if (GeneralSettings.starsWonInLevel[a - 1] >= 3 && Variables.isLevelUnlocked[a] == 0)
 			{
@@ -354,6 +354,7 @@ public class GameControllerMainMenu : MonoBehaviour
             break;
 		}
 		PlayerPrefs.SetInt ("numberOfUnlockedLevelInWorldOne", GeneralSettings.numberOfUnlockedLevelInWorldOne);
+		PlayerPrefs.Save ();
 	}
 
 	public void LoadLevel (int currentLevel)

@@ -12,8 +12,8 @@ public class Level6GameX : LevelXGameXBaseClass
     /// </summary>
     protected override void Start()
     {
-        level = Enums.WorldLevels.LEVEL_1;
-        levelTA = Enums.WorldLevels.LEVEL_2;
+        level = Enums.WorldLevels.LEVEL_6;
+        levelTA = Enums.WorldLevels.LEVEL_6_TA;
 
         // The indexes follow the order of hiddenObjectsInThisGame in the scene, and each slot
         // needs a HiddenObject component. A missing component or an index past the array's end

@@ -11,8 +11,8 @@ public class Level7GameX : LevelXGameXBaseClass
     /// </summary>
     protected override void Start()
     {
-        level = Enums.WorldLevels.LEVEL_2_TA;
-        levelTA = Enums.WorldLevels.LEVEL_3;
+        level = Enums.WorldLevels.LEVEL_7;
+        levelTA = Enums.WorldLevels.LEVEL_7_TA;
 
         // Each index must match the position of the same object in hiddenObjectsInThisGame. Moving
         // an object in the scene array without changing this list gives it the wrong name.

@@ -11,8 +11,8 @@ public class Level8GameX : LevelXGameXBaseClass
     /// </summary>
     protected override void Start()
     {
-        level = Enums.WorldLevels.LEVEL_3_TA;
-        levelTA = Enums.WorldLevels.LEVEL_4;
+        level = Enums.WorldLevels.LEVEL_8;
+        levelTA = Enums.WorldLevels.LEVEL_8_TA;
 
         // Index order must mirror hiddenObjectsInThisGame in the scene, and each entry needs a
         // HiddenObject component. Otherwise this line throws and the rest of Start, including

@@ -79,6 +79,8 @@ public class LevelTests
 
         Assert.Equal(names, scene.hiddenObjects.Select(o => o.GetComponent<HiddenObject>().translatedWord));
         Assert.Equal(string.Join("\n", names), scene.hud.text);
+        Assert.Equal("LEVEL_" + level, scene.sceneScript.level.ToString());
+        Assert.Equal("LEVEL_" + level + "_TA", scene.sceneScript.levelTA.ToString());
     }
 
     [Theory]

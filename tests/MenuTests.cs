@@ -170,7 +170,7 @@ public class MenuTests
     [Theory]
     [InlineData(0, "Win 3 more stars to unlock")]
     [InlineData(1, "Win 2 more stars to unlock")]
-    [InlineData(2, "Win 1 more stars to unlock")]
+    [InlineData(2, "Win 1 more star to unlock")]
     [InlineData(3, "Win 3 more stars to unlock")]
     public void SetUnlockNextLevelTextRefreshesHintsWithoutUnlocking(int stars, string hint)
     {

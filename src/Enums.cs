@@ -16,8 +16,8 @@ public static class Enums
 	}
 
 	/// <summary>
-	/// The levels of the menu in their order, then those of the later scenes, each followed by its
-	/// time-attack variant.
+	/// The levels of the menu in their order, then those of the later scenes; each level after the
+	/// first is followed by its time-attack variant.
 	/// </summary>
 	public enum WorldLevels
 	{

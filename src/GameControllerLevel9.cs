@@ -13,7 +13,7 @@ using UnityEngine.UI;
 public class GameControllerLevel9 : GameControllerBaseClass
 {
 
-	static Dictionary<string, int> di;
+	static Dictionary<string, int> savingDictionaryInLevel9;
 
     protected override void Awake()
     {

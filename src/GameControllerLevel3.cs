@@ -22,11 +22,10 @@ public class GameControllerLevel3 : GameControllerBaseClass
             // The first key decides which object unlocks next. This relies on First() following
             // insertion order, which Dictionary does in practice when no keys have been removed
             // and re-added, though the type does not promise it.
-            var q = hiddenObjectsDictionary.First().Key;
             // Each name maps to a fixed slot in hiddenObjectsInThisGame, so the scene's array
             // order must match this table: "Trophy" is slot 0, "Ribbon" is slot 41, so the array
             // needs at least 42 entries.
-            switch (q)
+            switch (hiddenObjectsDictionary.First().Key)
             {
                 case "Trophy":
                     hiddenObjectsInThisGame[0].GetComponent<Collider2D>().enabled = true;

@@ -22,11 +22,10 @@ public class GameControllerLevel4 : GameControllerBaseClass
             // The next object to unlock is always the current first key. The order therefore
             // depends on the order the dictionary was filled in and on First() returning entries
             // in that order.
-            var q = hiddenObjectsDictionary.First().Key;
             // Slot numbers must match the order of hiddenObjectsInThisGame in this level's scene:
             // "Hand Fan" is slot 0 and "Pancakes" is slot 40, so the array needs at least 41
             // entries.
-            switch (q)
+            switch (hiddenObjectsDictionary.First().Key)
             {
                 case "Hand Fan":
                     hiddenObjectsInThisGame[0].GetComponent<Collider2D>().enabled = true;

@@ -40,10 +40,9 @@ public class GameControllerLevel5 : GameControllerBaseClass
         {
             // The first key chooses the object to unlock. The unlock order is the dictionary's
             // enumeration order, which in practice is the order the entries were inserted.
-            var q = hiddenObjectsDictionary.First().Key;
             // Each name is tied to a fixed array slot: "Crown" is 0 and "Cactus" is 40, so
             // hiddenObjectsInThisGame must hold at least 41 objects in this order.
-            switch (q)
+            switch (hiddenObjectsDictionary.First().Key)
             {
                 case "Crown":
                     hiddenObjectsInThisGame[0].GetComponent<Collider2D>().enabled = true;

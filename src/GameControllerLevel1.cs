@@ -71,7 +71,7 @@ public class GameControllerLevel1 : GameControllerBaseClass
                 case "Belt":
                     // Same rule as the other cases: index 8 must be the Belt object in
                     // hiddenObjectsInThisGame.
-                    hiddenObjectsInThisGame[8].GetComponent<Collider2D>().enabled = true;;
+                    hiddenObjectsInThisGame[8].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Glasses":
                     hiddenObjectsInThisGame[9].GetComponent<Collider2D>().enabled = true;
@@ -107,7 +107,7 @@ public class GameControllerLevel1 : GameControllerBaseClass
                 case "Trumpet":
                     // Index 18 must be the Trumpet object. "Trumpet" uses a different index in
                     // other levels, so indices cannot be copied between level controllers.
-                    hiddenObjectsInThisGame[18].GetComponent<Collider2D>().enabled = true;;
+                    hiddenObjectsInThisGame[18].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Telephone":
                     hiddenObjectsInThisGame[19].GetComponent<Collider2D>().enabled = true;
